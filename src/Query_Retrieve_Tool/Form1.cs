@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.IO;
+
+using Dicom;
+using Dicom.Network;
+using Dicom.Log;
+using Dicom.Imaging;
+using Dicom.Printing;
+
+namespace Query_Retrieve_Tool
+{
+    public partial class Form1 : Form
+    {
+        static bool QueryMatch = true;
+        static bool First = true;
+        static string remotehost = "172.18.26.29";
+        static string callingAET = "KEATSTEST";
+        static string calledAET = "MVTEST";
+
+        static short port = 104;
+
+        static bool Complete;
+        static string patname;
+        static string patid;
+        static string StudyInsUid;
+        static string SeriesInsUid;
+
+        public Form1(){
+            InitializeComponent();
+
+            study_dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            CStorSCP SCPServer = new CStorSCP();
+
+            SCPServer.StartDicomServer();
+        }
+
+        private void Query_button_Click_1(object sender, EventArgs e){
+            pat_dataGridView.Rows.Clear();
+            study_dataGridView.Rows.Clear();
+            series_dataGridView.Rows.Clear();
+            patname = "";
+            patid = "";
+            if (pat_nam_textBox.Text == "" && pat_id_textBox.Text == ""){
+                MessageBox.Show("There are no parameters for the Patient Query Search ...!",
+                                "Query Not Possible",
+                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            First = true;
+            QueryMatch = true;
+            Complete = false;
+            PatientQuery();
+            if (QueryMatch == true){
+                Complete = false;
+                StudyQuery();
+            }
+
+        }
+        /// <summary>
+        /// Start Get Patient C-Move
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Get_Pat_button_Click(object sender, EventArgs e){
+            GetPat GetPatientClass = new GetPat();
+            GetPatientClass.GetPatient(remotehost, port, callingAET, calledAET, patid, StudyInsUid, SeriesInsUid);
+
+        }
+        /// <summary>
+        /// Start Store Patient C-Store
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Store_Patient_button_Click(object sender, EventArgs e){
+            string[] Files = System.IO.Directory.GetFiles(@"C:\Users\Obtania\Dicom\1.2.124.113532.54405.25716.7710.20121106.14750.40203990", "*.dcm");
+            List<String> FilesToSend = new List<String>();
+            foreach (String strFile in Files){
+                FilesToSend.Add(strFile);
+            }
+
+            CStoreSCU SendPatient = new CStoreSCU();
+
+            SendPatient.CStore_SCU(remotehost, port, callingAET, calledAET, FilesToSend);
+
+        }
+
+        public void PatientQuery(){
+            while (Complete == false){
+                try{
+                    String patientID = pat_id_textBox.Text;
+                    String patientname = pat_nam_textBox.Text;
+                    var request = DicomCFindRequest.CreatePatientQuery(patientID, patientname);
+                    request.OnResponseReceived = PatientListResponse;
+
+                    var client = new DicomClient();
+                    client.AddRequest(request);
+                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                }
+                catch (Exception ex){
+                    MessageBox.Show("PatientQuery Exception " + ex);
+                }
+            }
+        }
+
+        public void PatientListResponse(DicomCFindRequest request, DicomCFindResponse response){
+            MethodInvoker action = null;
+            if (response.Status.ToString() == "Success"){
+                if (patname == "" && patid == "" && response.Status.ToString() == "Success"){
+                    MessageBox.Show("There are no matches for this Patient Query ...!  Patient Name : " + pat_nam_textBox.Text + " --- PatientID : " + pat_id_textBox.Text + " !",
+                                    "Query Not Matched",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning);
+                    QueryMatch = false;
+                }
+                Complete = true;
+                return;
+            }
+            string Patient, Patient_ID, Sex, Birthdate;
+            if (First == true){
+                Patient = patname = response.Dataset.Get<string>(DicomTag.PatientName);
+                Patient_ID = patid = response.Dataset.Get<string>(DicomTag.PatientID);
+                Sex = response.Dataset.Get<string>(DicomTag.PatientSex);
+                Birthdate = response.Dataset.Get<string>(DicomTag.PatientBirthDate);
+                First = false;
+            }
+            else{
+                Patient = response.Dataset.Get<string>(DicomTag.PatientName);
+                Patient_ID = response.Dataset.Get<string>(DicomTag.PatientID);
+                Sex = response.Dataset.Get<string>(DicomTag.PatientSex);
+                Birthdate = response.Dataset.Get<string>(DicomTag.PatientBirthDate);
+            }
+
+            if (pat_dataGridView.InvokeRequired)
+                pat_dataGridView.BeginInvoke(action = () => pat_dataGridView.Rows.Add(Patient, Patient_ID, Sex, Birthdate));
+        }
+        private void StudyQuery(){
+            while (Complete == false){
+                try{
+                    String patint = patname;
+                    String patintid = patid;
+                    var request = DicomCFindRequest.CreateStudyQuery(patintid, patint, null, null);
+                    request.OnResponseReceived = StudyListResponse;
+                    var client = new DicomClient();
+                    client.AddRequest(request);
+                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                }
+                catch (Exception ex){
+                    MessageBox.Show("StudyQuery Exception " + ex);
+                    
+                }
+            }
+        }
+
+        public void StudyListResponse(DicomCFindRequest request, DicomCFindResponse response){
+            MethodInvoker action = null;
+
+            if (response.Status.ToString() == "Success"){
+                Complete = true;
+                return;
+            }
+
+            string Patient = response.Dataset.Get<string>(DicomTag.PatientName);
+            string Patient_ID = response.Dataset.Get<string>(DicomTag.PatientID);
+            string Sex = response.Dataset.Get<string>(DicomTag.PatientSex);
+            string Birthdate = response.Dataset.Get<string>(DicomTag.PatientBirthDate);
+            string Accession = response.Dataset.Get<string>(DicomTag.AccessionNumber);
+            string Modality = response.Dataset.Get<string>(DicomTag.Modality);
+            string Study_Date = response.Dataset.Get<string>(DicomTag.StudyDate);
+            string Study_Time = response.Dataset.Get<string>(DicomTag.StudyTime);
+            string Study_Desc = response.Dataset.Get<string>(DicomTag.StudyDescription);
+            string NumberOfStudyInst = response.Dataset.Get<string>(DicomTag.NumberOfStudyRelatedInstances);
+            string StudyInstUid = response.Dataset.Get<string>(DicomTag.StudyInstanceUID);
+            StudyInsUid = response.Dataset.Get<string>(DicomTag.StudyInstanceUID);
+
+            if (study_dataGridView.InvokeRequired)
+                study_dataGridView.BeginInvoke(action = () => study_dataGridView.Rows.Add(Patient, Patient_ID, Sex, Birthdate, Accession, Modality, Study_Date, Study_Time, Study_Desc, NumberOfStudyInst, StudyInstUid));
+        }
+
+        private void SeriesQuery(string studyuid){
+            while (Complete == false){
+                try{
+                    String Study = studyuid;
+                    var request = DicomCFindRequest.CreateSeriesQuery(Study);
+                    request.OnResponseReceived = SeriesListResponse;
+                    var client = new DicomClient();
+                    client.AddRequest(request);
+                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                }
+                catch (Exception ex){
+                    MessageBox.Show("SeriesQuery Exception " + ex);
+
+                }
+            }
+        }
+
+        public void SeriesListResponse(DicomCFindRequest request, DicomCFindResponse response){
+            MethodInvoker action = null;
+
+            if (response.Status.ToString() == "Success"){
+                Complete = true;
+                return;
+            }
+            string Series_Number = response.Dataset.Get<string>(DicomTag.SeriesNumber);
+            string Series_Description = response.Dataset.Get<string>(DicomTag.SeriesDescription);
+            string Modality = response.Dataset.Get<string>(DicomTag.Modality);
+            string Series_Date = response.Dataset.Get<string>(DicomTag.SeriesDate);
+            string Series_Time = response.Dataset.Get<string>(DicomTag.SeriesTime);
+            string Number_Of_Images = response.Dataset.Get<string>(DicomTag.NumberOfSeriesRelatedInstances);
+            string SeriesInstance_UID = response.Dataset.Get<string>(DicomTag.SeriesInstanceUID);
+            SeriesInsUid = response.Dataset.Get<string>(DicomTag.SeriesInstanceUID);
+            if (series_dataGridView.InvokeRequired)
+                series_dataGridView.BeginInvoke(action = () => series_dataGridView.Rows.Add(Series_Number, Series_Description, Modality, Series_Date, Series_Time, Number_Of_Images, SeriesInstance_UID));
+        }
+
+        //re-query Study List on click
+        private void pat_dataGridView_CellContentClick_1(object sender, DataGridViewCellEventArgs e){
+            Complete = false;
+            int selectedrow = e.RowIndex;
+            study_dataGridView.Rows.Clear();
+            series_dataGridView.Rows.Clear();
+            series_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            patname = pat_dataGridView.Rows[selectedrow].Cells[0].Value.ToString(); 
+            patid = pat_dataGridView.Rows[selectedrow].Cells[1].Value.ToString();
+
+            while (Complete == false){
+                try{
+                    String patint = patname;
+                    String patintid = patid;
+                    var request = DicomCFindRequest.CreateStudyQuery(patintid, patint, null, null);
+                    request.OnResponseReceived = StudyListResponse;
+                    var client = new DicomClient();
+                    client.AddRequest(request);
+                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+
+                }
+                catch (Exception ex){
+                    MessageBox.Show("pat_dataGridView_click Exception " + ex);
+
+                }
+            }
+            Complete = false;
+            patname = "";
+            patid = "";
+        }
+
+        private void Study_dataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e){
+            Complete = false;
+            int selectedrow = e.RowIndex;
+            series_dataGridView.Rows.Clear();
+            series_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            DataGridViewRow row = study_dataGridView.Rows[selectedrow];
+            String StudyInstanceUid = study_dataGridView.Rows[selectedrow].Cells[10].Value.ToString();            
+            while (Complete == false){
+                try{
+                    String Study = StudyInstanceUid;
+                    var request = DicomCFindRequest.CreateSeriesQuery(Study);
+                    request.OnResponseReceived = SeriesListResponse;
+                    var client = new DicomClient();
+                    client.AddRequest(request);
+                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                }
+                catch (Exception ex){
+                    MessageBox.Show("Study_dataGridView_click Exception " + ex);
+                }
+            }
+            Complete = false;
+        }
+    }
+}
