@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
+using System.Configuration;
 
 using Dicom;
 using Dicom.Network;
-using Dicom.Log;
-using Dicom.Imaging;
-using Dicom.Printing;
 
 namespace Query_Retrieve_Tool
 {
@@ -15,7 +13,7 @@ namespace Query_Retrieve_Tool
     {
         static bool QueryMatch = true;
         static bool First = true;
-        static string remotehost = "172.18.26.29";
+        static string remotehost = ConfigurationManager.AppSettings["RemoteHost"];
         static string callingAET = "KEATSTEST";
         static string calledAET = "MVTEST";
 
@@ -42,6 +40,7 @@ namespace Query_Retrieve_Tool
             series_dataGridView.Rows.Clear();
             patname = "";
             patid = "";
+            SeriesInsUid = null;
             if (pat_nam_textBox.Text == "" && pat_id_textBox.Text == ""){
                 MessageBox.Show("There are no parameters for the Patient Query Search ...!",
                                 "Query Not Possible",
@@ -74,7 +73,7 @@ namespace Query_Retrieve_Tool
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void Store_Patient_button_Click(object sender, EventArgs e){
-            string[] Files = System.IO.Directory.GetFiles(@"C:\Users\Obtania\Dicom\1.2.124.113532.54405.25716.7710.20121106.14750.40203990", "*.dcm");
+            string[] Files = System.IO.Directory.GetFiles(Path.Combine(CStorSCP.StoragePath, StudyInsUid), "*.dcm");
             List<String> FilesToSend = new List<String>();
             foreach (String strFile in Files){
                 FilesToSend.Add(strFile);
@@ -220,6 +219,7 @@ namespace Query_Retrieve_Tool
             int selectedrow = e.RowIndex;
             study_dataGridView.Rows.Clear();
             series_dataGridView.Rows.Clear();
+            SeriesInsUid = null;
             series_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             patname = pat_dataGridView.Rows[selectedrow].Cells[0].Value.ToString(); 
             patid = pat_dataGridView.Rows[selectedrow].Cells[1].Value.ToString();
@@ -251,7 +251,7 @@ namespace Query_Retrieve_Tool
             series_dataGridView.Rows.Clear();
             series_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             DataGridViewRow row = study_dataGridView.Rows[selectedrow];
-            String StudyInstanceUid = study_dataGridView.Rows[selectedrow].Cells[10].Value.ToString();            
+            String StudyInstanceUid = StudyInsUid = study_dataGridView.Rows[selectedrow].Cells[10].Value.ToString();            
             while (Complete == false){
                 try{
                     String Study = StudyInstanceUid;
@@ -266,6 +266,10 @@ namespace Query_Retrieve_Tool
                 }
             }
             Complete = false;
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e){
+            Close();
         }
     }
 }
