@@ -85,7 +85,7 @@ namespace Query_Retrieve_Tool.Tests
             string series = Rows("series_dataGridView").Last()[6];
             Click("Get_Pat_button");
             string folder = Path.Combine(Store, Rows("study_dataGridView")[0][10]);
-            Assert.That(WaitFor(() => Directory.GetFiles(folder).Length >= Instances[series].Length));
+            Assert.That(WaitFor(() => Instances[series].All(file => File.Exists(Path.Combine(folder, file)))));
             Assert.That(Directory.GetFiles(folder).Select(Path.GetFileName), Is.EquivalentTo(Instances[series]));
         }
 
