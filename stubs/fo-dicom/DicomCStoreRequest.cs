@@ -3,17 +3,20 @@ namespace Dicom.Network
 {
     public class DicomCStoreRequest : DicomRequest
     {
+        DicomDataset dataset;
+
         public DicomFile File { get; private set; }
 
-        public DicomDataset Dataset { get; private set; }
+        // Read from the file when first asked for: only the receiving side reads it
+        public DicomDataset Dataset {
+            get { return dataset ?? (dataset = new DicomDataset(Dcmtk.Run("dcmdump", "+L" + Dcmtk.Quote(File.Path)))); }
+        }
 
-        public DicomUID SOPInstanceUID { get; private set; }
+        public DicomUID SOPInstanceUID { get { return new DicomUID(Dataset.Get<string>(DicomTag.SOPInstanceUID)); } }
 
         public DicomCStoreRequest(string fileName)
         {
             File = new DicomFile(fileName);
-            Dataset = new DicomDataset(Dcmtk.Run("dcmdump", "+L" + Dcmtk.Quote(fileName)));
-            SOPInstanceUID = new DicomUID(Dataset.Get<string>(DicomTag.SOPInstanceUID));
             Arguments = Dcmtk.Quote(fileName);
         }
     }
