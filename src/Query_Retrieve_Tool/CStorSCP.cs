@@ -22,8 +22,11 @@ namespace Query_Retrieve_Tool
                 var instUid = request.SOPInstanceUID.UID;
 
                 var path = Path.Combine(StoragePath, studyUid);
-                Directory.CreateDirectory(path);
-                request.File.Save(Path.Combine(path, instUid) + ".dcm");
+                var file = Path.GetFullPath(Path.Combine(path, instUid) + ".dcm");
+                if (!file.StartsWith(StoragePath + Path.DirectorySeparatorChar))
+                    return new DicomCStoreResponse(request, DicomStatus.ProcessingFailure);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                request.File.Save(file);
 
                 return new DicomCStoreResponse(request, DicomStatus.Success);
             }

@@ -63,8 +63,13 @@ namespace Query_Retrieve_Tool
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void Get_Pat_button_Click(object sender, EventArgs e){
-            GetPat GetPatientClass = new GetPat();
-            GetPatientClass.GetPatient(remotehost, port, callingAET, calledAET, patid, StudyInsUid, SeriesInsUid);
+            try{
+                GetPat GetPatientClass = new GetPat();
+                GetPatientClass.GetPatient(remotehost, port, callingAET, calledAET, patid, StudyInsUid, SeriesInsUid);
+            }
+            catch (Exception ex){
+                MessageBox.Show("Get_Pat_button_click Exception " + ex);
+            }
 
         }
         /// <summary>
@@ -73,15 +78,20 @@ namespace Query_Retrieve_Tool
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void Store_Patient_button_Click(object sender, EventArgs e){
-            string[] Files = System.IO.Directory.GetFiles(Path.Combine(CStorSCP.StoragePath, StudyInsUid), "*.dcm");
-            List<String> FilesToSend = new List<String>();
-            foreach (String strFile in Files){
-                FilesToSend.Add(strFile);
+            try{
+                string[] Files = System.IO.Directory.GetFiles(Path.Combine(CStorSCP.StoragePath, StudyInsUid), "*.dcm");
+                List<String> FilesToSend = new List<String>();
+                foreach (String strFile in Files){
+                    FilesToSend.Add(strFile);
+                }
+
+                CStoreSCU SendPatient = new CStoreSCU();
+
+                SendPatient.CStore_SCU(remotehost, port, callingAET, calledAET, FilesToSend);
             }
-
-            CStoreSCU SendPatient = new CStoreSCU();
-
-            SendPatient.CStore_SCU(remotehost, port, callingAET, calledAET, FilesToSend);
+            catch (Exception ex){
+                MessageBox.Show("Store_Patient_button_click Exception " + ex);
+            }
 
         }
 
@@ -99,18 +109,24 @@ namespace Query_Retrieve_Tool
                 }
                 catch (Exception ex){
                     MessageBox.Show("PatientQuery Exception " + ex);
+                    QueryMatch = false;
+                    Complete = true;
                 }
             }
         }
 
         public void PatientListResponse(DicomCFindRequest request, DicomCFindResponse response){
             MethodInvoker action = null;
-            if (response.Status.ToString() == "Success"){
+            if (response.Status.State != DicomState.Pending){
                 if (patname == "" && patid == "" && response.Status.ToString() == "Success"){
                     MessageBox.Show("There are no matches for this Patient Query ...!  Patient Name : " + pat_nam_textBox.Text + " --- PatientID : " + pat_id_textBox.Text + " !",
                                     "Query Not Matched",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning);
+                    QueryMatch = false;
+                }
+                else if (response.Status.ToString() != "Success"){
+                    MessageBox.Show("PatientQuery Failed " + response.Status);
                     QueryMatch = false;
                 }
                 Complete = true;
@@ -147,6 +163,7 @@ namespace Query_Retrieve_Tool
                 }
                 catch (Exception ex){
                     MessageBox.Show("StudyQuery Exception " + ex);
+                    Complete = true;
                     
                 }
             }
@@ -155,7 +172,9 @@ namespace Query_Retrieve_Tool
         public void StudyListResponse(DicomCFindRequest request, DicomCFindResponse response){
             MethodInvoker action = null;
 
-            if (response.Status.ToString() == "Success"){
+            if (response.Status.State != DicomState.Pending){
+                if (response.Status.ToString() != "Success")
+                    MessageBox.Show("StudyQuery Failed " + response.Status);
                 Complete = true;
                 return;
             }
@@ -189,6 +208,7 @@ namespace Query_Retrieve_Tool
                 }
                 catch (Exception ex){
                     MessageBox.Show("SeriesQuery Exception " + ex);
+                    Complete = true;
 
                 }
             }
@@ -197,7 +217,9 @@ namespace Query_Retrieve_Tool
         public void SeriesListResponse(DicomCFindRequest request, DicomCFindResponse response){
             MethodInvoker action = null;
 
-            if (response.Status.ToString() == "Success"){
+            if (response.Status.State != DicomState.Pending){
+                if (response.Status.ToString() != "Success")
+                    MessageBox.Show("SeriesQuery Failed " + response.Status);
                 Complete = true;
                 return;
             }
@@ -215,6 +237,7 @@ namespace Query_Retrieve_Tool
 
         //re-query Study List on click
         private void pat_dataGridView_CellContentClick_1(object sender, DataGridViewCellEventArgs e){
+            if (e.RowIndex < 0) return;
             Complete = false;
             int selectedrow = e.RowIndex;
             study_dataGridView.Rows.Clear();
@@ -237,6 +260,7 @@ namespace Query_Retrieve_Tool
                 }
                 catch (Exception ex){
                     MessageBox.Show("pat_dataGridView_click Exception " + ex);
+                    Complete = true;
 
                 }
             }
@@ -246,6 +270,7 @@ namespace Query_Retrieve_Tool
         }
 
         private void Study_dataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e){
+            if (e.RowIndex < 0) return;
             Complete = false;
             int selectedrow = e.RowIndex;
             series_dataGridView.Rows.Clear();
@@ -263,6 +288,7 @@ namespace Query_Retrieve_Tool
                 }
                 catch (Exception ex){
                     MessageBox.Show("Study_dataGridView_click Exception " + ex);
+                    Complete = true;
                 }
             }
             Complete = false;

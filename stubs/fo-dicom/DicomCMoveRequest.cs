@@ -3,13 +3,19 @@ namespace Dicom.Network
 {
     public class DicomCMoveRequest : DicomRequest
     {
-        // Moves the study, or only its series where one is given, to the destination AE
-        public DicomCMoveRequest(string destinationAe, string studyInstanceUid, string seriesInstanceUid = null)
+        // Moves the study to the destination AE
+        public DicomCMoveRequest(string destinationAe, string studyInstanceUid)
         {
             Tool = "movescu";
-            Arguments = " -S -aem " + destinationAe + Key(DicomTag.StudyInstanceUID, studyInstanceUid) + (seriesInstanceUid == null
-                ? Key(DicomTag.QueryRetrieveLevel, "STUDY")
-                : Key(DicomTag.QueryRetrieveLevel, "SERIES") + Key(DicomTag.SeriesInstanceUID, seriesInstanceUid));
+            Arguments = " -S -aem " + destinationAe + Key(DicomTag.QueryRetrieveLevel, "STUDY") + Key(DicomTag.StudyInstanceUID, studyInstanceUid);
+        }
+
+        // Moves only that series of the study
+        public DicomCMoveRequest(string destinationAe, string studyInstanceUid, string seriesInstanceUid)
+        {
+            Tool = "movescu";
+            Arguments = " -S -aem " + destinationAe + Key(DicomTag.QueryRetrieveLevel, "SERIES") + Key(DicomTag.StudyInstanceUID, studyInstanceUid)
+                + Key(DicomTag.SeriesInstanceUID, seriesInstanceUid);
         }
     }
 }

@@ -19,13 +19,23 @@ namespace Dicom.Network
         }
     }
 
+    public enum DicomState { Success, Pending, Failure }
+
     public sealed class DicomStatus
     {
-        public static readonly DicomStatus Success = new DicomStatus("Success"), Pending = new DicomStatus("Pending");
+        public static readonly DicomStatus Success = new DicomStatus("Success"), Pending = new DicomStatus("Pending"),
+            ProcessingFailure = new DicomStatus("Failed: ProcessingFailure");
 
         readonly string description;
 
-        internal DicomStatus(string description) { this.description = description; }
+        public DicomState State { get; private set; }
+
+        // dcmtk's status texts: "Success", "Pending..." or else a failure ("Failed: ...", "Refused: ...", "Cancel: ...")
+        internal DicomStatus(string description)
+        {
+            this.description = description;
+            State = description == "Success" ? DicomState.Success : description.StartsWith("Pending") ? DicomState.Pending : DicomState.Failure;
+        }
 
         public override string ToString() { return description; }
     }

@@ -53,8 +53,8 @@ namespace Query_Retrieve_Tool.Tests
         [Test, Order(3)]
         public void Query_WarnsWithoutParametersAndWithoutMatch()
         {
-            Assert.That(ShowsWarning("Query Not Possible", () => Query("")));
-            Assert.That(ShowsWarning("Query Not Matched", () => Query("NOBODY")));
+            Assert.That(Shown("Query Not Possible", () => Query("")), Is.EqualTo(1));
+            Assert.That(Shown("Query Not Matched", () => Query("NOBODY")), Is.EqualTo(1));
             Assert.That(Rows("pat_dataGridView"), Is.Empty);
             Assert.That(Rows("study_dataGridView"), Is.Empty);
         }
@@ -78,43 +78,66 @@ namespace Query_Retrieve_Tool.Tests
         }
 
         [Test, Order(6)]
+        public void RowClicks_PassOverTheHeaderRow()
+        {
+            Query("DOE^JOHN");
+            ClickRow("Study_dataGridView_CellContentClick", -1);
+            ClickRow("pat_dataGridView_CellContentClick_1", -1);
+            Assert.That(Rows("study_dataGridView"), Has.Count.EqualTo(2));
+        }
+
+        [Test, Order(7)]
+        public void EachJob_ShowsOneMessageWhenThePacsIsUnreachable()
+        {
+            Query("DOE^JOHN");
+            Assert.That(ShownWhileUnreachable(() => ClickRow("Study_dataGridView_CellContentClick", 0)), Is.EqualTo(1));
+            Assert.That(ShownWhileUnreachable(() => ClickRow("pat_dataGridView_CellContentClick_1", 0)), Is.EqualTo(1));
+            Assert.That(ShownWhileUnreachable(() => Query("DOE^JOHN")), Is.EqualTo(1));
+            Assert.That(ShownWhileUnreachable(() => Click("Get_Pat_button")), Is.EqualTo(1));
+        }
+
+        [Test, Order(8)]
         public void GetPat_SavesTheListedSeriesOfTheClickedStudy()
         {
             Query("DOE^JOHN");
             ClickRow("Study_dataGridView_CellContentClick", 0);
             string series = Rows("series_dataGridView").Last()[6];
-            Click("Get_Pat_button");
+            Assert.That(Shown("", () => Click("Get_Pat_button")), Is.Zero);
             string folder = Path.Combine(Store, Rows("study_dataGridView")[0][10]);
             Assert.That(WaitFor(() => Instances[series].All(file => File.Exists(Path.Combine(folder, file)))));
             Assert.That(Directory.GetFiles(folder).Select(Path.GetFileName), Is.EquivalentTo(Instances[series]));
         }
 
-        [Test, Order(7)]
+        [Test, Order(9)]
         public void GetPat_AfterANewQuerySavesTheWholeStudy()
         {
             Query("DOE^JOHN");
             ClickRow("Study_dataGridView_CellContentClick", 0);
             Query("DOE^JANE");
-            Click("Get_Pat_button");
+            Assert.That(Shown("", () => Click("Get_Pat_button")), Is.Zero);
             Assert.That(WaitFor(() => File.Exists(Path.Combine(Store, "2.25.21", "2.25.2111.dcm"))));
         }
 
-        [Test, Order(8)]
+        [Test, Order(10)]
         public void StorePat_SendsTheClickedStudysFolderToThePacs()
         {
             Query("DOE^JOHN");
             ClickRow("Study_dataGridView_CellContentClick", 0);
-            string study = Rows("study_dataGridView")[0][10], folder = Directory.CreateDirectory(Path.Combine(Store, study)).FullName;
+            string study = Rows("study_dataGridView")[0][10], folder = Path.Combine(Store, study);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Assert.That(Shown("", () => Click("Store_Patient_button")), Is.EqualTo(1), "a study not retrieved");
+            Directory.CreateDirectory(folder);
             string dump = Path.Combine(Path.GetTempPath(), "new.dump");
             File.WriteAllText(dump, "(0008,0016) UI =CTImageStorage\n(0008,0018) UI [2.25.9991]\n(0010,0010) PN [DOE^JOHN]\n"
                 + "(0010,0020) LO [PAT001]\n(0020,000d) UI [" + study + "]\n(0020,000e) UI [2.25.999]\n");
             Run("dump2dcm", dump + " " + Path.Combine(folder, "2.25.9991.dcm"));
-            Click("Store_Patient_button");
+            Assert.That(Shown("", () => Click("Store_Patient_button")), Is.Zero);
             ClickRow("Study_dataGridView_CellContentClick", 0);
             Assert.That(Rows("series_dataGridView").Select(row => row[6]), Has.Member("2.25.999"));
         }
 
-        [Test, Order(9)]
+        [Test, Order(11)]
         public void FileExit_ClosesTheWindow()
         {
             ((ToolStripMenuItem)Field("exitToolStripMenuItem")).PerformClick();
@@ -167,22 +190,35 @@ namespace Query_Retrieve_Tool.Tests
             return done();
         }
 
-        // Whether the action showed a message box with this caption; closes it
-        static bool ShowsWarning(string caption, Action action)
+        // How many message boxes with this caption the action showed (closing each); from the second on, repeated() runs
+        static int Shown(string caption, Action action, Action repeated = null)
         {
-            bool shown = false;
+            int shown = 0;
+            bool done = false;
+            var closed = new HashSet<Form>();
             var closer = new Thread(() => {
-                for (int i = 0; i < 500 && !shown; i++){
+                while (!done){
                     Thread.Sleep(20);
-                    var box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Text == caption);
-                    if (shown = box != null)
-                        box.BeginInvoke((Action)box.Close);
+                    var box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Text == caption && !closed.Contains(f));
+                    if (box == null) continue;
+                    closed.Add(box);
+                    box.BeginInvoke((Action)box.Close);
+                    if (++shown > 1 && repeated != null) repeated();
                 }
             });
             closer.Start();
-            action();
-            closer.Join();
+            try { action(); }
+            finally { done = true; closer.Join(); }
             return shown;
+        }
+
+        // Shown() for the action with the PACS unreachable; a message box repeated makes it reachable again, to end a loop
+        static int ShownWhileUnreachable(Action action)
+        {
+            var port = typeof(Form1).GetField("port", BindingFlags.NonPublic | BindingFlags.Static);
+            port.SetValue(null, (short)1);
+            try { return Shown("", action, () => port.SetValue(null, (short)104)); }
+            finally { port.SetValue(null, (short)104); }
         }
 
         static string Samples(string file)
