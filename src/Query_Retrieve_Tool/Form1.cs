@@ -79,7 +79,7 @@ namespace Query_Retrieve_Tool
         /// <param name="e"></param>
         private void Store_Patient_button_Click(object sender, EventArgs e){
             try{
-                string[] Files = System.IO.Directory.GetFiles(Path.Combine(CStorSCP.StoragePath, StudyInsUid), "*.dcm");
+                string[] Files = Directory.GetFiles(Path.Combine(CStorSCP.StoragePath, StudyInsUid), "*.dcm");
                 List<String> FilesToSend = new List<String>();
                 foreach (String strFile in Files){
                     FilesToSend.Add(strFile);
@@ -105,7 +105,7 @@ namespace Query_Retrieve_Tool
 
                     var client = new DicomClient();
                     client.AddRequest(request);
-                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                    client.Send(remotehost, port, false, callingAET, calledAET);
                 }
                 catch (Exception ex){
                     MessageBox.Show("PatientQuery Exception " + ex);
@@ -159,7 +159,7 @@ namespace Query_Retrieve_Tool
                     request.OnResponseReceived = StudyListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
-                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                    client.Send(remotehost, port, false, callingAET, calledAET);
                 }
                 catch (Exception ex){
                     MessageBox.Show("StudyQuery Exception " + ex);
@@ -204,7 +204,7 @@ namespace Query_Retrieve_Tool
                     request.OnResponseReceived = SeriesListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
-                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                    client.Send(remotehost, port, false, callingAET, calledAET);
                 }
                 catch (Exception ex){
                     MessageBox.Show("SeriesQuery Exception " + ex);
@@ -255,7 +255,7 @@ namespace Query_Retrieve_Tool
                     request.OnResponseReceived = StudyListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
-                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                    client.Send(remotehost, port, false, callingAET, calledAET);
 
                 }
                 catch (Exception ex){
@@ -284,7 +284,7 @@ namespace Query_Retrieve_Tool
                     request.OnResponseReceived = SeriesListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
-                    client.Send(remotehost, (int)port, false, callingAET, calledAET);
+                    client.Send(remotehost, port, false, callingAET, calledAET);
                 }
                 catch (Exception ex){
                     MessageBox.Show("Study_dataGridView_click Exception " + ex);
