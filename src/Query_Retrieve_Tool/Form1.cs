@@ -116,7 +116,6 @@ namespace Query_Retrieve_Tool
         }
 
         public void PatientListResponse(DicomCFindRequest request, DicomCFindResponse response){
-            MethodInvoker action = null;
             if (response.Status.State != DicomState.Pending){
                 if (patname == "" && patid == "" && response.Status.ToString() == "Success"){
                     MessageBox.Show("There are no matches for this Patient Query ...!  Patient Name : " + pat_nam_textBox.Text + " --- PatientID : " + pat_id_textBox.Text + " !",
@@ -148,14 +147,12 @@ namespace Query_Retrieve_Tool
             }
 
             if (pat_dataGridView.InvokeRequired)
-                pat_dataGridView.BeginInvoke(action = () => pat_dataGridView.Rows.Add(Patient, Patient_ID, Sex, Birthdate));
+                pat_dataGridView.BeginInvoke((MethodInvoker)(() => pat_dataGridView.Rows.Add(Patient, Patient_ID, Sex, Birthdate)));
         }
         private void StudyQuery(){
             while (Complete == false){
                 try{
-                    String patint = patname;
-                    String patintid = patid;
-                    var request = DicomCFindRequest.CreateStudyQuery(patintid, patint, null, null);
+                    var request = DicomCFindRequest.CreateStudyQuery(patid, patname, null, null);
                     request.OnResponseReceived = StudyListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
@@ -170,8 +167,6 @@ namespace Query_Retrieve_Tool
         }
 
         public void StudyListResponse(DicomCFindRequest request, DicomCFindResponse response){
-            MethodInvoker action = null;
-
             if (response.Status.State != DicomState.Pending){
                 if (response.Status.ToString() != "Success")
                     MessageBox.Show("StudyQuery Failed " + response.Status);
@@ -193,14 +188,13 @@ namespace Query_Retrieve_Tool
             StudyInsUid = response.Dataset.Get<string>(DicomTag.StudyInstanceUID);
 
             if (study_dataGridView.InvokeRequired)
-                study_dataGridView.BeginInvoke(action = () => study_dataGridView.Rows.Add(Patient, Patient_ID, Sex, Birthdate, Accession, Modality, Study_Date, Study_Time, Study_Desc, NumberOfStudyInst, StudyInstUid));
+                study_dataGridView.BeginInvoke((MethodInvoker)(() => study_dataGridView.Rows.Add(Patient, Patient_ID, Sex, Birthdate, Accession, Modality, Study_Date, Study_Time, Study_Desc, NumberOfStudyInst, StudyInstUid)));
         }
 
         private void SeriesQuery(string studyuid){
             while (Complete == false){
                 try{
-                    String Study = studyuid;
-                    var request = DicomCFindRequest.CreateSeriesQuery(Study);
+                    var request = DicomCFindRequest.CreateSeriesQuery(studyuid);
                     request.OnResponseReceived = SeriesListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
@@ -215,8 +209,6 @@ namespace Query_Retrieve_Tool
         }
 
         public void SeriesListResponse(DicomCFindRequest request, DicomCFindResponse response){
-            MethodInvoker action = null;
-
             if (response.Status.State != DicomState.Pending){
                 if (response.Status.ToString() != "Success")
                     MessageBox.Show("SeriesQuery Failed " + response.Status);
@@ -232,7 +224,7 @@ namespace Query_Retrieve_Tool
             string SeriesInstance_UID = response.Dataset.Get<string>(DicomTag.SeriesInstanceUID);
             SeriesInsUid = response.Dataset.Get<string>(DicomTag.SeriesInstanceUID);
             if (series_dataGridView.InvokeRequired)
-                series_dataGridView.BeginInvoke(action = () => series_dataGridView.Rows.Add(Series_Number, Series_Description, Modality, Series_Date, Series_Time, Number_Of_Images, SeriesInstance_UID));
+                series_dataGridView.BeginInvoke((MethodInvoker)(() => series_dataGridView.Rows.Add(Series_Number, Series_Description, Modality, Series_Date, Series_Time, Number_Of_Images, SeriesInstance_UID)));
         }
 
         //re-query Study List on click
@@ -249,9 +241,7 @@ namespace Query_Retrieve_Tool
 
             while (Complete == false){
                 try{
-                    String patint = patname;
-                    String patintid = patid;
-                    var request = DicomCFindRequest.CreateStudyQuery(patintid, patint, null, null);
+                    var request = DicomCFindRequest.CreateStudyQuery(patid, patname, null, null);
                     request.OnResponseReceived = StudyListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
@@ -275,12 +265,10 @@ namespace Query_Retrieve_Tool
             int selectedrow = e.RowIndex;
             series_dataGridView.Rows.Clear();
             series_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            DataGridViewRow row = study_dataGridView.Rows[selectedrow];
             String StudyInstanceUid = StudyInsUid = study_dataGridView.Rows[selectedrow].Cells[10].Value.ToString();            
             while (Complete == false){
                 try{
-                    String Study = StudyInstanceUid;
-                    var request = DicomCFindRequest.CreateSeriesQuery(Study);
+                    var request = DicomCFindRequest.CreateSeriesQuery(StudyInstanceUid);
                     request.OnResponseReceived = SeriesListResponse;
                     var client = new DicomClient();
                     client.AddRequest(request);
